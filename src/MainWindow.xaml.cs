@@ -110,10 +110,9 @@ namespace 湧きタイマー
                 textBlock.Foreground = Brushes.Red;
             }
 
-            // Only Hours, Minutes and Seconds are shown, so days are dropped. An elapsed time of
-            // 25 h 3 min 4 s shows as "1 時 3 分 4 秒". A negative span, for example after the system
-            // clock is set back, shows negative parts.
-            return string.Format("{0} 時 {1} 分 {2} 秒", timeSpan.Hours, timeSpan.Minutes, timeSpan.Seconds);
+            // The hours are the whole elapsed hours, so 25 h 3 min 4 s shows as "25 時 3 分 4 秒".
+            // A negative span, for example after the system clock is set back, shows negative parts.
+            return string.Format("{0} 時 {1} 分 {2} 秒", (int)timeSpan.TotalHours, timeSpan.Minutes, timeSpan.Seconds);
         }
 
         #region ボタンイベントハンドラ
