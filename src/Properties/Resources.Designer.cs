@@ -36,7 +36,7 @@ namespace 湧きタイマー.Properties {
         }
         
         /// <summary>
-        ///   現在のスレッドの CurrentUICulture プロパティを
+        ///   このリソース クラスを使用するすべてのリソース検索に対し、
         ///   現在のスレッドの CurrentUICulture プロパティをオーバーライドします。
         /// </summary>
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
